@@ -1,6 +1,7 @@
 using MelonLoader;
 using BTD_Mod_Helper;
 using BTD_Mod_Helper.Extensions;
+using Il2CppAssets.Scripts.Unity.UI_New.InGame;
 
 namespace CardDraw
 {
@@ -15,7 +16,7 @@ namespace CardDraw
         }
 
         // Add our BloonRoundPatch
-        [Harmony.HarmonyPatch(typeof(Il2CppAssets.Scripts.Unity.UI_New.InGame.InGame), nameof(Il2CppAssets.Scripts.Unity.UI_New.InGame.InGame.StartMatch))]
+        [Harmony.HarmonyPatch(typeof(InGame), nameof(InGame.StartMatch))]
         public class BloonRoundPatch
         {
             // This method is called after the map has loaded 
@@ -23,7 +24,7 @@ namespace CardDraw
             public static void Postfix()
             {
                 // loop over our game model's rounds (we're re-defining the rounds here)
-                foreach (var round in BTD_Mod_Helper.Extensions.InGameExt.GetGameModel(Il2CppAssets.Scripts.Unity.UI_New.InGame.InGame.instance).roundSet.rounds)
+                foreach (var round in BTD_Mod_Helper.Extensions.InGameExt.GetGameModel(InGame.instance).roundSet.rounds)
                 {
                     // Existing groups are cleared first, so each round holds nothing but the group
                     // added below; without this the Red bloon would only be added on top of the
