@@ -24,7 +24,7 @@ namespace CardDraw
             public static void Postfix()
             {
                 // loop over our game model's rounds (we're re-defining the rounds here)
-                foreach (var round in BTD_Mod_Helper.Extensions.InGameExt.GetGameModel(InGame.instance).roundSet.rounds)
+                foreach (var round in InGame.instance.GetGameModel().roundSet.rounds)
                 {
                     // Existing groups are cleared first, so each round holds nothing but the group
                     // added below; without this the Red bloon would only be added on top of the

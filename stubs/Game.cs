@@ -42,7 +42,7 @@ namespace BTD_Mod_Helper.Extensions
 {
     public static class InGameExt
     {
-        public static GameModel GetGameModel(InGame inGame) => inGame.model;
+        public static GameModel GetGameModel(this InGame inGame) => inGame.model;
     }
 
     public static class RoundModelExt
